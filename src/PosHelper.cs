@@ -20,7 +20,7 @@ namespace ShareHelper
 
         /// <summary>
         /// Call this only once, because Dictionary.Add throws on a duplicate key and a second call
-        /// would fail on code 1. Codes 12 and 16-18 are never added.
+        /// would fail on code 1. Codes 16-18 are never added.
         /// </summary>
         public static void InitAlarmMsgDict()
         {
@@ -391,7 +391,11 @@ namespace ShareHelper
             {
                 alarmMsgList.Add(new AlarmMsg(11, "TTS模块故障"));
             }
-
+            //11-摄像头故障
+            if ((i808AlarmFlag & 2048u) != 0)
+            {
+                alarmMsgList.Add(new AlarmMsg(12, "摄像头故障"));
+            }
             //12-道路运输证IC卡模块故障
             if ((i808AlarmFlag & 4096u) != 0)
             {

@@ -55,6 +55,7 @@ namespace ShareHelper.Tests
             Assert.Equal(new[] { 1, 21, 32, 106, 216, 219 }, Codes(alarmMsgList));
             Assert.Equal("进出区域", alarmMsgList[1].AlarmInfo);
             Assert.Equal("IO3报警", alarmMsgList[5].AlarmInfo);
+            Assert.Equal(new[] { 11, 12, 13 }, Codes(PosHelper.GetAlarmMsgList(0x1C00u, 0u, null)));
         }
 
         [Fact]
