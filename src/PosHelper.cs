@@ -727,12 +727,12 @@ namespace ShareHelper
         /// </summary>
         public string GetAlarmInfo(int iAlarmFlag)
         {
-            string sAlarmFlag = "";
+            string sAlarmInfo = "";
             if (g_dicAlarmMsg.ContainsKey(iAlarmFlag))
             {
-                sAlarmFlag = g_dicAlarmMsg[iAlarmFlag];
+                sAlarmInfo = g_dicAlarmMsg[iAlarmFlag];
             }
-            return sAlarmFlag;
+            return sAlarmInfo;
         }
 
 
