@@ -23,23 +23,23 @@ namespace ShareHelper
             T result = default(T);
             if (File.Exists(fileName))
             {
-                 string jsonStr = File.ReadAllText(fileName);
-                 JsonSerializerSettings jsonSerializerSettings = new JsonSerializerSettings();
-                 jsonSerializerSettings.Converters.Add(new StringEnumConverter());
-                 // The caller's hook runs after the enum converter is added, so it can add more
-                 // converters or change settings but sees the string-enum converter already in
-                 // place.
-                 configJsonSerializerSettingsAction?.Invoke(jsonSerializerSettings);
+                string jsonStr = File.ReadAllText(fileName);
+                JsonSerializerSettings jsonSerializerSettings = new JsonSerializerSettings();
+                jsonSerializerSettings.Converters.Add(new StringEnumConverter());
+                // The caller's hook runs after the enum converter is added, so it can add more
+                // converters or change settings but sees the string-enum converter already in
+                // place.
+                configJsonSerializerSettingsAction?.Invoke(jsonSerializerSettings);
                 using (StringReader sr = new StringReader(jsonStr))
                 {
                     using (JsonReader jsonReader = new JsonTextReader(sr))
-                   {
+                    {
                         JsonSerializer jsonSerializer = JsonSerializer.Create(jsonSerializerSettings);
                         result = jsonSerializer.Deserialize<T>(jsonReader);
                     }
                 }
             }
-              return result;
+            return result;
         }
         /// <summary>
         /// 序列化为json文件保存
