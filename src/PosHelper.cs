@@ -531,9 +531,8 @@ namespace ShareHelper
                 string[] arrPlatformFlag = s808PlatformFlag.Split(',');
                 foreach (var item in arrPlatformFlag)
                 {
-                    // Tests are not exclusive, so one part can yield several codes. For example,
-                    // "线路超速报警" also contains "路超速报警" but not "区域超速报警", while "进区域报警" would only
-                    // match 214.
+                    // Tests are not exclusive, so a part that holds several of the names below yields
+                    // one code for each.
                     if (item.Contains("区域超速报警"))
                     {
                         alarmMsgList.Add(new AlarmMsg(201, item));
@@ -616,8 +615,6 @@ namespace ShareHelper
                         alarmMsgList.Add(new AlarmMsg(216, item));
                     }
 
-                    // Matching is by substring, so a part such as "IO10报警" would also match
-                    // "IO1报警".
                     if (item.Contains("IO1报警"))
                     {
                         alarmMsgList.Add(new AlarmMsg(217, item));
